@@ -43,7 +43,7 @@ namespace DalbeBex
             {
                 ExplainedNumber explainedNumber = new ExplainedNumber(0f, explanation, null);
 
-                explainedNumber.Add((float)10000, _description);
+                explainedNumber.Add(10000, _description);
                 // The computed limit is replaced, not increased: starting from 0, the player's
                 // party limit is always exactly 10000.
                 __result = (int)explainedNumber.ResultNumber;
